@@ -499,7 +499,7 @@ namespace OmaSQL
                                         "Leikepöydältä liittäminen",
                                         MessageBoxButtons.YesNo,
                                         MessageBoxIcon.Question) == DialogResult.No)
-                        rtxtKysely.SelectionStart = rtxtKysely.SelectionStart + rtxtKysely.SelectionLength;
+                        rtxtKysely.Select(rtxtKysely.SelectionStart + rtxtKysely.SelectionLength, 0);
                 }
 
                 // The whole text is recoloured afterwards because pasted text can span many lines,

@@ -83,11 +83,12 @@ namespace OmaSQL
                         OmaSQLChild childForm = new OmaSQLChild();
                         childForm.MdiParent = this;
                         childForm.Text = "SQL-ikkuna " + childFormNumber++;
+                        // Shown before the text is set: Mono drops the colours of text set
+                        // before the window is shown.
+                        childForm.Show();
 
                         //Luotu SQL-ikkunaan asetetaan SQL-kysely.
                         childForm.AsetaKysely(taulu);
-
-                        childForm.Show();
                     }
                 }
                 catch (Exception ex)
@@ -141,6 +142,8 @@ namespace OmaSQL
             if (ActiveMdiChild != null)
             {
                 OmaSQLChild child = (OmaSQLChild)ActiveMdiChild;
+                // Taken before the statement runs, so the window shows how long it took.
+                DateTime alku = DateTime.Now;
                 // Picks the command path by substring, anywhere in the text and in any case. A
                 // SELECT that merely mentions a column or string containing "UPDATE" goes to the
                 // non-query path and shows an affected-row count instead of a result table.
@@ -151,7 +154,7 @@ namespace OmaSQL
                         // Exceptions from the query are shown in the child window rather than a
                         // message box, so the window keeps its SQL.
                         DataTable tulokset = Komento.Instanssi.SuoritaKysely(child.Sql);
-                        child.AsetaSidonta(tulokset, DateTime.Now);
+                        child.AsetaSidonta(tulokset, alku);
                     }
                     catch (Exception ex)
                     {
@@ -179,8 +182,7 @@ namespace OmaSQL
                             tapahtuma = "muutettu";
                         else
                             tapahtuma = "?";
-                        // The time is taken after execution, so it marks when the result arrived.
-                        child.AsetaViesti(lisatty, DateTime.Now, tapahtuma);
+                        child.AsetaViesti(lisatty, alku, tapahtuma);
 
                     }
                     catch (Exception ex)
@@ -507,12 +509,13 @@ namespace OmaSQL
         private void trwSkeema_MouseDown(object sender, MouseEventArgs e)
         {
             // SelectedNode is still the earlier selection when MouseDown fires, so the drag
-            // carries the node text chosen before this click.
-            if (trwSkeema.SelectedNode != null)
+            // carries the node under the mouse instead.
+            TreeNode solmu = trwSkeema.GetNodeAt(e.X, e.Y);
+            if (solmu != null)
             {
                 // Only the node text is dragged, for example "PERUSAVAIN (Id)" or a column line
                 // with its type.
-                trwSkeema.DoDragDrop(trwSkeema.SelectedNode.Text, DragDropEffects.Copy);
+                trwSkeema.DoDragDrop(solmu.Text, DragDropEffects.Copy);
             }
         }
         #endregion
