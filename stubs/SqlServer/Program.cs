@@ -56,7 +56,7 @@ namespace SqlServer
                     while ((viesti = LueViesti(virta, out tyyppi)) != null)
                     {
                         MemoryStream tokenit = new MemoryStream();
-                        BinaryWriter w = new BinaryWriter(tokenit, Encoding.Unicode);
+                        BinaryWriter w = new BinaryWriter(tokenit);
                         if (tyyppi == Prelogin)
                             KirjoitaPrelogin(w);
                         else if (tyyppi == Login7)

@@ -57,6 +57,11 @@ namespace OmaSQL.Tests
             return Apu.Kentta<TreeView>(paa, "trwSkeema");
         }
 
+        static TreeNode Solmu(TreeNode juuri, string nimi)
+        {
+            return juuri.Nodes.Cast<TreeNode>().Single(n => n.Text == nimi);
+        }
+
         static string[] Lapset(TreeNode solmu)
         {
             return solmu.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
@@ -122,13 +127,13 @@ namespace OmaSQL.Tests
             TreeView puu = Rakenne(1);
             Assert.True(puu.Visible);
             Assert.Equal(new[] { "Taulut" }, puu.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            TreeNode henkilo = puu.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "omasql_henkilo");
+            TreeNode henkilo = Solmu(puu.Nodes[0], "omasql_henkilo");
             Assert.Equal(new[] { "id (integer, NOT NULL)", "nimi (character varying)", "osasto (integer)", "PERUSAVAIN (id)", "VIITEAVAIN (id) -> omasql_osasto" },
                          Lapset(henkilo));
 
             puu = Rakenne(2);
             Assert.Equal(new[] { "Taulut", "Näkymät" }, puu.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            TreeNode nakyma = puu.Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == "omasql_nakyma");
+            TreeNode nakyma = Solmu(puu.Nodes[1], "omasql_nakyma");
             Assert.Equal("nimi (character varying)", nakyma.Nodes[0].Text);
             Assert.Contains("FROM omasql_henkilo", nakyma.Nodes[1].Text);
 
@@ -140,7 +145,7 @@ namespace OmaSQL.Tests
         [Fact]
         public void Pudotus_LisaaSarakkeenNimen_AvaimestaJaJuurestaEiMitaan()
         {
-            TreeNode henkilo = Rakenne(1).Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "omasql_henkilo");
+            TreeNode henkilo = Solmu(Rakenne(1).Nodes[0], "omasql_henkilo");
             kysely.Text = "SELECT  FROM omasql_henkilo";
             foreach (string teksti in new[] { henkilo.Nodes[1].Text, "PERUSAVAIN (id)", "VIITEAVAIN (id) -> omasql_osasto", "Taulut" })
             {
@@ -154,7 +159,7 @@ namespace OmaSQL.Tests
         public void Raahaus_KuljettaaHiirenAlla_OlevanSolmun()
         {
             TreeView puu = Rakenne(1);
-            TreeNode sarake = puu.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "omasql_henkilo").Nodes[1];
+            TreeNode sarake = Solmu(puu.Nodes[0], "omasql_henkilo").Nodes[1];
             puu.SelectedNode = puu.Nodes[0];
             sarake.EnsureVisible();
             Application.DoEvents();
