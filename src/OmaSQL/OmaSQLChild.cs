@@ -178,6 +178,7 @@ namespace OmaSQL
                 // pienennetään fontin kokoa
                 if (e.KeyCode == Keys.Subtract)
                 {
+                    e.SuppressKeyPress = true;
                     // The size moves in steps of 2. From the designer's 14 pt it can go down 12,
                     // 10, 8, 6 and then no further.
                     if (rtxtKysely.Font.Size > 6)
@@ -200,6 +201,7 @@ namespace OmaSQL
                 // suurennetaan fontin kokoa
                 else if (e.KeyCode == Keys.Add)
                 {
+                    e.SuppressKeyPress = true;
                     // From 14 pt the size can go up 16 … 30, 32 and then stops. 32 is the largest
                     // size reached.
                     if (rtxtKysely.Font.Size < 32)
@@ -487,7 +489,7 @@ namespace OmaSQL
         private void pasteContextMenuItem_Click(object sender, EventArgs e)
         {
             // Sallitaan paste-operaatio vain tekstitiedostoille (MS-Wordin kaltaiset ärsyttävät...)
-            if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text) == true)
+            if (Clipboard.GetDataObject()?.GetDataPresent(DataFormats.Text) == true)
             {
                 // If the user answers No, the caret moves to the end of the selection and the
                 // selection collapses, so the paste inserts after the selected text instead of

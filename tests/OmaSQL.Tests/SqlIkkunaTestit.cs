@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +83,29 @@ namespace OmaSQL.Tests
         }
 
         [Fact]
+        public void CtrlJaNumeroPlusTaiMiinus_X11Nappaimistolta_EivatKirjoitaMerkkia()
+        {
+            kysely.Text = "select 1";
+            kysely.Focus();
+            // xdotool painaa näppäimiä Xvfb-näytöllä, joten ohjelma saa ne X11:n kautta. Ilman
+            // ikkunanhallintaa näppäimet menevät osoittimen alla olevaan ikkunaan.
+            Point keski = kysely.PointToScreen(new Point(kysely.Width / 2, kysely.Height / 2));
+            Func<string, float> paina = nappi =>
+            {
+                Process.Start("xdotool", "mousemove " + keski.X + " " + keski.Y + " key ctrl+" + nappi).WaitForExit();
+                for (int i = 0; i < 50; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                return kysely.Font.Size;
+            };
+            Assert.Equal(16f, paina("KP_Add"));
+            Assert.Equal(14f, paina("KP_Subtract"));
+            Assert.Equal("select 1", kysely.Text.TrimEnd('\n'));
+        }
+
+        [Fact]
         public void Kontekstivalikko_LeikkaaKopioiLiittaaJaValitseeKaiken()
         {
             kysely.Text = "SELECT a FROM t";
@@ -100,6 +125,17 @@ namespace OmaSQL.Tests
 
             Valikko("selectAllContextMenuItem");
             Assert.Equal(kysely.Text, kysely.SelectedText);
+        }
+
+        [Fact]
+        public void Liita_TyhjaltaLeikepoydalta_EiTeeMitaan()
+        {
+            // Monossa Clipboard.Clear() jättää leikepöydän tyhjäksi kuten ohjelman alussa.
+            Clipboard.Clear();
+            Assert.Null(Clipboard.GetDataObject());
+            kysely.Text = "SELECT a";
+            Valikko("pasteContextMenuItem");
+            Assert.Equal("SELECT a", kysely.Text);
         }
 
         [Fact]

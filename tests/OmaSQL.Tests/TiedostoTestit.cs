@@ -64,6 +64,66 @@ namespace OmaSQL.Tests
         }
 
         [Fact]
+        public void Avaa_KansioMuistetaanSeuraavallaKaynnistyksella()
+        {
+            string tiedosto = Path.Combine(kansio, "kysely.sql");
+            File.WriteAllText(tiedosto, "SELECT 1");
+            // Käyttäjän asetukset tämän testin kansioon, ei oikean käyttäjän asetuksiin.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", kansio);
+            try
+            {
+                Kaynnista(tiedosto);
+                Assert.Equal(kansio, Kaynnista(null));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            }
+        }
+
+        /// <summary>
+        /// Käynnistää ohjelman kuten käyttäjä: omassa sovellusalueessa ajetaan OmaSQL.exe, jolloin
+        /// asetukset luetaan OmaSQL.exe.configista ja Main tallettaa ne pääikkunan sulkeuduttua.
+        /// Palauttaa OletusKansion, kun annettu tiedosto (jos annettu) on avattu.
+        /// </summary>
+        static string Kaynnista(string avattava)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomain alue = AppDomain.CreateDomain("OmaSQL", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "OmaSQL.exe.config") });
+            Kayttaja kayttaja = (Kayttaja)alue.CreateInstanceAndUnwrap(typeof(Kayttaja).Assembly.FullName, typeof(Kayttaja).FullName);
+            kayttaja.Odota(avattava);
+            alue.ExecuteAssembly(Path.Combine(bin, "OmaSQL.exe"));
+            string oletusKansio = kayttaja.OletusKansio;
+            AppDomain.Unload(alue);
+            return oletusKansio;
+        }
+
+        public class Kayttaja : MarshalByRefObject
+        {
+            public string OletusKansio { get; private set; }
+
+            public void Odota(string avattava)
+            {
+                Timer ajastin = new Timer { Interval = 100 };
+                ajastin.Tick += (s, e) =>
+                {
+                    OmaSQLParent paa = Application.OpenForms.OfType<OmaSQLParent>().FirstOrDefault();
+                    if (paa == null)
+                        return;
+                    ajastin.Stop();
+                    if (avattava != null)
+                    {
+                        Apu.Vastaa("Open", d => Apu.ValitseTiedosto(d, avattava));
+                        Apu.Kentta<ToolStripButton>(paa, "openToolStripButton").PerformClick();
+                    }
+                    OletusKansio = Properties.Settings.Default.OletusKansio;
+                    paa.Close();
+                };
+                ajastin.Start();
+            }
+        }
+
+        [Fact]
         public void Tallenna_KirjoittaaSqlnTaiValinnan_IlmanIkkunaaIlmoittaa()
         {
             using (OmaSQLParent paa = Apu.AvaaPaaikkuna())
