@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 using OmaSQL.App_code.DAL;
 
 namespace OmaSQL
@@ -120,13 +121,20 @@ namespace OmaSQL
                 {
                     String tiedostonNimiPol = saveFileDialog.FileName;
                     // As in opening, the folder is remembered before the write, and a failing
-                    // write is not caught here.
+                    // write is shown in a message box.
                     Properties.Settings.Default.OletusKansio = Path.GetDirectoryName(tiedostonNimiPol);
-                    using (StreamWriter sw = new StreamWriter(tiedostonNimiPol))
+                    try
                     {
-                        // The active MDI child is assumed to be an OmaSQLChild; any other child
-                        // type makes this cast throw.
-                        sw.Write(((OmaSQLChild)ActiveMdiChild).Sql);
+                        using (StreamWriter sw = new StreamWriter(tiedostonNimiPol))
+                        {
+                            // The active MDI child is assumed to be an OmaSQLChild; any other child
+                            // type makes this cast throw.
+                            sw.Write(((OmaSQLChild)ActiveMdiChild).Sql);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Tiedoston tallentaminen ei onnistunut: " + ex.Message, "Tiedoston talletus", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -144,10 +152,10 @@ namespace OmaSQL
                 OmaSQLChild child = (OmaSQLChild)ActiveMdiChild;
                 // Taken before the statement runs, so the window shows how long it took.
                 DateTime alku = DateTime.Now;
-                // Picks the command path by substring, anywhere in the text and in any case. A
-                // SELECT that merely mentions a column or string containing "UPDATE" goes to the
-                // non-query path and shows an affected-row count instead of a result table.
-                if (!child.Sql.ToUpper().Contains("INSERT") && !child.Sql.ToUpper().Contains("DELETE") && !child.Sql.ToUpper().Contains("UPDATE"))
+                // Picks the command path by whole word, anywhere in the text and in any case, so a
+                // column such as last_update does not count. A SELECT that mentions the word
+                // UPDATE in a string still goes to the non-query path.
+                if (!Regex.IsMatch(child.Sql.ToUpper(), @"\b(INSERT|DELETE|UPDATE)\b"))
                 {
                     try
                     {
@@ -174,11 +182,11 @@ namespace OmaSQL
                         string tapahtuma;
                         // The same order as the test above decides the label, so a statement with
                         // both INSERT and DELETE is reported as inserted.
-                        if (child.Sql.ToUpper().Contains("INSERT"))
+                        if (Regex.IsMatch(child.Sql.ToUpper(), @"\bINSERT\b"))
                             tapahtuma = "lisätty";
-                        else if (child.Sql.ToUpper().Contains("DELETE"))
+                        else if (Regex.IsMatch(child.Sql.ToUpper(), @"\bDELETE\b"))
                             tapahtuma = "poistettu";
-                        else if (child.Sql.ToUpper().Contains("UPDATE"))
+                        else if (Regex.IsMatch(child.Sql.ToUpper(), @"\bUPDATE\b"))
                             tapahtuma = "muutettu";
                         else
                             tapahtuma = "?";

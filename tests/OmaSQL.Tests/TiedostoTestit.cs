@@ -146,6 +146,12 @@ namespace OmaSQL.Tests
                 tallenna.PerformClick();
                 Assert.Equal("SELECT a", File.ReadAllText(osa));
                 Assert.Equal(kansio, Properties.Settings.Default.OletusKansio);
+
+                // /prociin ei voi luoda tiedostoa (ei rootinakaan): virhe ilmoitetaan, ohjelma jatkaa.
+                Apu.Vastaa("Save As", d => Apu.ValitseTiedosto(d, "/proc/omasql.sql"));
+                ilmoitus = Apu.Vastaa("Tiedoston talletus", d => Apu.Painike(d, "OK"));
+                tallenna.PerformClick();
+                Assert.StartsWith("Tiedoston tallentaminen ei onnistunut: ", ilmoitus());
             }
         }
     }

@@ -75,6 +75,8 @@ namespace OmaSQL.Tests
             Assert.Equal(new[] { "Aino", "Eero", "Helmi" }, tulos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
             Assert.StartsWith("Rivejä haettu: 3 kpl.\nSuoritusaika: ", viesti);
             Assert.Equal(0, Apu.Kentta<TabControl>(ikkuna, "tabTulos").SelectedIndex);
+            // Sarakkeen nimen osa (last_update) ei tee kyselystä muutosta.
+            Assert.StartsWith("Rivejä haettu: 3 kpl.", Suorita("SELECT id AS last_update FROM omasql_henkilo"));
         }
 
         [Fact]
@@ -83,6 +85,7 @@ namespace OmaSQL.Tests
             Assert.StartsWith("Rivejä lisätty 2 kpl.\n", Suorita("INSERT INTO omasql_osasto VALUES (3, 'Huolto'), (4, 'Talous')"));
             Assert.StartsWith("Rivejä muutettu 3 kpl.\n", Suorita("UPDATE omasql_henkilo SET osasto = 3"));
             Assert.StartsWith("Rivejä poistettu 1 kpl.\n", Suorita("DELETE FROM omasql_osasto WHERE id = 4"));
+            Assert.StartsWith("Rivejä muutettu 3 kpl.\n", Suorita("UPDATE omasql_henkilo AS inserted_rivi SET osasto = 1"));
             Assert.Equal(1, Apu.Kentta<TabControl>(ikkuna, "tabTulos").SelectedIndex);
         }
 
