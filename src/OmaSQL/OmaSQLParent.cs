@@ -177,7 +177,7 @@ namespace OmaSQL
                     {
                         // The returned count is the number of affected rows, whatever kind of
                         // statement it was.
-                        int lisatty = Komento.Instanssi.SuoritaEiKysely(child.Sql);
+                        int riviLkm = Komento.Instanssi.SuoritaEiKysely(child.Sql);
 
                         string tapahtuma;
                         // The same order as the test above decides the label, so a statement with
@@ -190,7 +190,7 @@ namespace OmaSQL
                             tapahtuma = "muutettu";
                         else
                             tapahtuma = "?";
-                        child.AsetaViesti(lisatty, alku, tapahtuma);
+                        child.AsetaViesti(riviLkm, alku, tapahtuma);
 
                     }
                     catch (Exception ex)
