@@ -436,8 +436,8 @@ namespace OmaSQL
                     // The user's selection is saved here because colouring works by moving the
                     // selection. It is restored after the loop so the caret ends up where the user
                     // left it.
-                    int tmp = rtxtKysely.SelectionStart;
-                    int tmp2 = rtxtKysely.SelectionLength;
+                    int valinnanAlku = rtxtKysely.SelectionStart;
+                    int valinnanPituus = rtxtKysely.SelectionLength;
 
                     // Luodaan regex-olio erotinmerkkejä varten
                     Regex regex;
@@ -461,8 +461,8 @@ namespace OmaSQL
                         ind = ind + sana.Length;
                     }
 
-                    rtxtKysely.SelectionStart = tmp;
-                    rtxtKysely.SelectionLength = tmp2;
+                    rtxtKysely.SelectionStart = valinnanAlku;
+                    rtxtKysely.SelectionLength = valinnanPituus;
                 }
 
                 // Attribuutti takaisin päälle
