@@ -78,21 +78,21 @@ namespace OmaSQL
         /// Replaces the editor contents and recolours them. Each element must be a string, or the
         /// cast in the foreach throws.
         /// </summary>
-        public void AsetaKysely(ArrayList a)
+        public void AsetaKysely(ArrayList rivit)
         {
             rtxtKysely.Text = "";
-            foreach(string s in a)
+            foreach(string rivi in rivit)
             {
-                ParsiRivi(s);
+                ParsiRivi(rivi);
             }
         }
 
-        public void AsetaKysely(string[] a)
+        public void AsetaKysely(string[] rivit)
         {
             rtxtKysely.Text = "";
-            foreach(string s in a)
+            foreach(string rivi in rivit)
             {
-                ParsiRivi(s);
+                ParsiRivi(rivi);
             }
         }
 
