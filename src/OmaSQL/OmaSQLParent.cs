@@ -319,14 +319,13 @@ namespace OmaSQL
             // Sorting CONSTRAINT_TYPE descending puts PRIMARY KEY rows before FOREIGN KEY rows and
             // UNIQUE rows within each table, and foreign keys are grouped by the referenced table.
             tulokset = Komento.Instanssi.SuoritaKysely(kysely);
-            var mikaT = taulutSolmu.Nodes;
             mika = "";
             // The state variables live outside the table loop, so they carry on from table to
             // table. A table with the same name as the previous one does not reset them.
             string mika_ed = "";
             string mika_ref = "";
             // Every table node scans the whole key result, so the work is tables times key rows.
-            foreach (TreeNode solmu in mikaT)
+            foreach (TreeNode solmu in taulutSolmu.Nodes)
             {
                 foreach (DataRow rivi in tulokset.Rows)
                 {
@@ -439,11 +438,7 @@ namespace OmaSQL
                     "WHERE TABLE_NAME NOT LIKE 'sys%' " +
                     "ORDER BY TABLE_NAME";
                 tulokset = Komento.Instanssi.SuoritaKysely(kysely);
-                mikaT = taulutSolmu.Nodes;
-                mika = "";
-                 mika_ed = "";
-                 mika_ref = "";
-                foreach (TreeNode solmu in mikaT)
+                foreach (TreeNode solmu in taulutSolmu.Nodes)
                 {
                     foreach (DataRow rivi in tulokset.Rows)
                     {
@@ -453,7 +448,6 @@ namespace OmaSQL
                             // definition shows as one long line.
                             solmuAlas = solmu.Nodes.Add(rivi["VIEW_DEFINITION"].ToString());
                             solmuAlas.ForeColor = Color.SkyBlue;
-                            mika = rivi["TABLE_NAME"].ToString();
                         }
                     }
                 }
