@@ -238,7 +238,7 @@ namespace OmaSQL
             // unknown name throws here during Load.
             tilariviTietokanta.Text = Properties.Settings.Default.TietokannanTyyppi + 
                 " (" + Properties.Settings.Default[Properties.Settings.Default.Tietokanta].ToString() + ")";
-            tilariviKayttaja.Text = "Käyttäjä: " + SystemInformation.UserName.ToString();
+            tilariviKayttaja.Text = "Käyttäjä: " + SystemInformation.UserName;
 
         }
 
