@@ -508,12 +508,8 @@ namespace OmaSQL
                 // and the TextChanged handler colours only the caret's line.
                 rtxtKysely.Paste();
 
-                // ParsiRivi ends every line with '\n', so one trailing '\n' is dropped before the
-                // rebuild, or each rebuild would add an empty line at the end.
-                if (rtxtKysely.Text.EndsWith("\n"))
-                    rtxtKysely.Text = rtxtKysely.Text.Substring(0, rtxtKysely.Text.Length - 1);
                 // Värjätään rtxtKysely oikein
-                AsetaKysely(rtxtKysely.Lines);
+                VarjaaUudelleen();
             }
         }
 
@@ -532,7 +528,15 @@ namespace OmaSQL
             int ind = rtxtKysely.SelectionStart;
             rtxtKysely.Text = rtxtKysely.Text.Substring(0, ind) +
                               teksti + rtxtKysely.Text.Substring(ind);
-            // As in paste, the '\n' that the last rebuild left at the end is dropped first.
+            VarjaaUudelleen();
+        }
+
+        /// <summary>
+        /// Rebuilds the whole text so every line is coloured. ParsiRivi ends every line with '\n',
+        /// so one trailing '\n' is dropped first, or each rebuild would add an empty line at the end.
+        /// </summary>
+        private void VarjaaUudelleen()
+        {
             if (rtxtKysely.Text.EndsWith("\n"))
                 rtxtKysely.Text = rtxtKysely.Text.Substring(0, rtxtKysely.Text.Length - 1);
             AsetaKysely(rtxtKysely.Lines);
